@@ -107,7 +107,7 @@ namespace Rejestrator
                 if (comport.IsOpen)// jezeli zamykamy port
                 {
                     // Drains unread bytes before the port closes.
-                    comport.ReadExisting();               
+                    comport.DiscardInBuffer();               
                     comport.Close();
                     btnOpenPort.Text = "Start";
                     cmbPortName.Enabled = true;
@@ -129,7 +129,7 @@ namespace Rejestrator
                     
                     comport.Open();  
                     // Drops bytes buffered at open so parsing starts on fresh data.
-                    comport.ReadExisting();
+                    comport.DiscardInBuffer();
                     
                 }
             }
@@ -289,6 +289,11 @@ namespace Rejestrator
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // Mono never raises comport.DataReceived, so there each tick hands on the whole
+            // 8-byte packets that are buffered.
+            if (comport.IsOpen && Type.GetType("Mono.Runtime") != null)
+                for (int i = comport.BytesToRead / 8; i > 0; i--)
+                    port_DataReceived(comport, null);
 
             // With the 1000 ms timer, more than 2 ticks without data (about 3 s) shows "-". Boxes
             // open for factor editing (not ReadOnly) are skipped.
@@ -301,7 +306,7 @@ namespace Rejestrator
 
 
             DateTime dt = DateTime.Now;
-            textBoxTime.Text = DateTime.Now.ToShortDateString() + DateTime.Now.ToLongTimeString();
+            textBoxTime.Text = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
 
 
             
