@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -62,7 +63,8 @@ namespace Rejestrator
 
         
             // DataReceived runs on a worker thread, so the handler reaches controls only through
-            // Invoke.
+            // BeginInvoke, which doesn't wait for the UI thread: Stop closes the port there and
+            // waits for the handler, so a waiting Invoke would hang both.
             comport.DataReceived += port_DataReceived;
 
         }
@@ -86,9 +88,9 @@ namespace Rejestrator
         //dodanie tekstu do okna tekstowego
         public void Log(LogMsgType msgtype, string msg)
         {
-            // Invoke moves the update onto the UI thread, because Log is called from the serial
+            // BeginInvoke moves the update onto the UI thread, because Log is called from the serial
             // DataReceived handler.
-            debbug.Invoke(new EventHandler(delegate
+            debbug.BeginInvoke(new EventHandler(delegate
             {
                 debbug.SelectedText = string.Empty;
                 debbug.SelectionFont = new Font(debbug.SelectionFont, FontStyle.Regular);
@@ -177,17 +179,18 @@ namespace Rejestrator
             try
             {
 
-                // A missing or short file, or a factor that won't parse, throws and is ignored.
-                // Fields read before the failure keep their new values and the rest keep their
-                // defaults.
-                StreamReader sr = new StreamReader(Application.StartupPath.ToString() + '\\' + "miernik.ini");
-                textT1.Text = sr.ReadLine();
-                T1mnoznik = float.Parse(sr.ReadLine());
-                textT2.Text = sr.ReadLine();
-                T2mnoznik = float.Parse(sr.ReadLine());
-                textT3.Text = sr.ReadLine();
-                T3mnoznik = float.Parse(sr.ReadLine());
-                sr.Close();
+                // A missing or short file, or a factor that won't parse, throws and is ignored,
+                // and the file is closed all the same. Fields read before the failure keep their
+                // new values and the rest keep their defaults.
+                using (StreamReader sr = new StreamReader(Application.StartupPath.ToString() + '\\' + "miernik.ini"))
+                {
+                    textT1.Text = sr.ReadLine();
+                    T1mnoznik = float.Parse(sr.ReadLine());
+                    textT2.Text = sr.ReadLine();
+                    T2mnoznik = float.Parse(sr.ReadLine());
+                    textT3.Text = sr.ReadLine();
+                    T3mnoznik = float.Parse(sr.ReadLine());
+                }
                 
             }
             catch
@@ -226,15 +229,25 @@ namespace Rejestrator
 
 
                 byte[] buf = new byte[n];//tablica na odebrane bajty
-                // Only 8 bytes are consumed, and any beyond stay in the port buffer.
                 comport.Read(buf, 0, 8);// czytamy z portu 8 bajtow
+                // Out of step with the 0xFF 0xFF header (port opened mid-packet, a byte lost), the
+                // 8 bytes slide on by one buffered byte at a time until the header leads them.
+                while ((buf[0] != 0xFF || buf[1] != 0xFF) && comport.BytesToRead > 0)
+                {
+                    Array.Copy(buf, 1, buf, 0, 7);
+                    buf[7] = (byte)comport.ReadByte();
+                }
 
                 if (n >= 8)
                 {
-                    // These resets run on every 8 bytes read, before the header is checked.
-                    TimeDemo = 0;
-                    Time = 0;
-                    Probki++;
+                    // These resets run on every 8 bytes read, before the header is checked, under
+                    // the lock that timer1_Tick counts under, so that neither loses the other's write.
+                    lock (comport)
+                    {
+                        TimeDemo = 0;
+                        Time = 0;
+                        Probki++;
+                    }
 
                     // Packet layout is a 0xFF 0xFF header, then three 16-bit little-endian signed
                     // values for channels 1 to 3.
@@ -265,17 +278,20 @@ namespace Rejestrator
 
                         // A disabled box is held by its hold button and keeps its last value.
                         if (textBoxT1val.Enabled == true)
-                            textBoxT1val.Invoke(new EventHandler(delegate { textBoxT1val.Text = temp1f.ToString(); }));
+                            textBoxT1val.BeginInvoke(new EventHandler(delegate { textBoxT1val.Text = temp1f.ToString(); }));
                         if (textBoxT2val.Enabled == true)
-                            textBoxT2val.Invoke(new EventHandler(delegate { textBoxT2val.Text = temp2f.ToString(); }));
+                            textBoxT2val.BeginInvoke(new EventHandler(delegate { textBoxT2val.Text = temp2f.ToString(); }));
                         if (textBoxT3val.Enabled == true)
-                            textBoxT3val.Invoke(new EventHandler(delegate { textBoxT3val.Text = temp3f.ToString(); }));
+                            textBoxT3val.BeginInvoke(new EventHandler(delegate { textBoxT3val.Text = temp3f.ToString(); }));
 
                         // logowanie zdarzenia
                         Log(LogMsgType.Normal, temp_string);
                     }
                 }
 
+                // Whole packets buffered behind this one are handled too, so the display keeps up.
+                if (comport.BytesToRead >= 8)
+                    port_DataReceived(sender, e);
 
 
             }
@@ -289,15 +305,16 @@ namespace Rejestrator
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Mono never raises comport.DataReceived, so there each tick hands on the whole
-            // 8-byte packets that are buffered.
+            // Mono never raises comport.DataReceived, so there each tick hands the buffered bytes
+            // on to port_DataReceived.
             if (comport.IsOpen && Type.GetType("Mono.Runtime") != null)
-                for (int i = comport.BytesToRead / 8; i > 0; i--)
-                    port_DataReceived(comport, null);
+                port_DataReceived(comport, null);
 
             // With the 1000 ms timer, more than 2 ticks without data (about 3 s) shows "-". Boxes
             // open for factor editing (not ReadOnly) are skipped.
-            if (++TimeDemo > 2)
+            lock (comport)
+                TimeDemo++;
+            if (TimeDemo > 2)
             {
                 if (textBoxT1val.ReadOnly == true) textBoxT1val.Invoke(new EventHandler(delegate { textBoxT1val.Text = "-"; }));
                 if (textBoxT2val.ReadOnly == true) textBoxT2val.Invoke(new EventHandler(delegate { textBoxT2val.Text = "-"; }));
@@ -311,8 +328,9 @@ namespace Rejestrator
 
             
             // Capped so the counter stays bounded while no data arrives.
-            if (Time < 10000)
-                Time++;
+            lock (comport)
+                if (Time < 10000)
+                    Time++;
 
 
             
@@ -392,10 +410,10 @@ namespace Rejestrator
             { 
                 textBoxT1val.ReadOnly = textBoxT1val.ReadOnly == true ? false : true;
                 textBoxT1val.BackColor = textBoxT1val.ReadOnly == true ? Color.Moccasin : Color.Orange;
-                // Dots become commas before parsing, so the result depends on the current
-                // culture's decimal separator.
+                // Commas become dots and parse in the invariant culture, so a dot or a comma is the
+                // decimal point whatever the current culture.
                 if (textBoxT1val.ReadOnly == true)
-                    T1mnoznik = float.Parse(textBoxT1val.Text.Replace(".",","));
+                    T1mnoznik = float.Parse(textBoxT1val.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 else
                     textBoxT1val.Text = T1mnoznik.ToString();
             }
@@ -416,7 +434,7 @@ namespace Rejestrator
                 textBoxT2val.ReadOnly = textBoxT2val.ReadOnly == true ? false : true;
                 textBoxT2val.BackColor = textBoxT2val.ReadOnly == true ? Color.Moccasin : Color.Orange;
                 if (textBoxT2val.ReadOnly == true)
-                    T2mnoznik = float.Parse(textBoxT2val.Text.Replace(".", ","));
+                    T2mnoznik = float.Parse(textBoxT2val.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 else
                     textBoxT2val.Text = T2mnoznik.ToString();
             }
@@ -437,7 +455,7 @@ namespace Rejestrator
                 textBoxT3val.ReadOnly = textBoxT3val.ReadOnly == true ? false : true;
                 textBoxT3val.BackColor = textBoxT3val.ReadOnly == true ? Color.Moccasin : Color.Orange;
                 if (textBoxT3val.ReadOnly == true)
-                    T3mnoznik = float.Parse(textBoxT3val.Text.Replace(".", ","));
+                    T3mnoznik = float.Parse(textBoxT3val.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 else
                     textBoxT3val.Text = T3mnoznik.ToString();
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -57,6 +58,19 @@ namespace Rejestrator.Tests
                     Assert.True(value.ReadOnly);
                     DoubleClick(value);
                     Assert.Equal(factor, value.Text);
+                }
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                try
+                {
+                    value.Text = "0.5";
+                    DoubleClick(value);
+                    DoubleClick(value);
+                    Assert.Equal("0.5", value.Text);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
                 }
             }
         }
@@ -171,7 +185,7 @@ namespace Rejestrator.Tests
         }
 
         [Fact]
-        public void ReadingsAreScaledAndAPacketWithABadHeaderChangesNothing()
+        public void ReadingsAreScaledFollowTheNewestPacketAndRealignOnTheHeader()
         {
             using (var meter = new Meter("1000 2000 -1000"))
             using (var form = Open())
@@ -180,9 +194,15 @@ namespace Rejestrator.Tests
                 StartStop(form);
                 TickUntil(form, () => values[0].Text == "24,4");
                 Assert.Equal(new[] { "24,4", "48,8", "-24,4" }, values.Select(v => v.Text));
-                meter.Send(0x00, 0xFF, 0xA0, 0x0F, 0xA0, 0x0F, 0xA0, 0x0F);
+                // Right after the meter's packet, so that only these three wait for the tick: raw
+                // 4000, raw 2000, then a bad header that changes nothing.
+                meter.Send(0xFF, 0xFF, 0xA0, 0x0F, 0xA0, 0x0F, 0xA0, 0x0F, 0xFF, 0xFF, 0xD0, 0x07, 0xD0, 0x07, 0xD0, 0x07, 0x00, 0xFF, 0xA0, 0x0F, 0xA0, 0x0F, 0xA0, 0x0F);
                 Thread.Sleep(200);
                 Tick(form);
+                Assert.Equal(new[] { "48,8", "48,8", "48,8" }, values.Select(v => v.Text));
+                // A stray byte puts the meter's next packets out of step with the 8-byte reads.
+                meter.Send(0x00);
+                TickUntil(form, () => values[0].Text == "24,4");
                 Assert.Equal(new[] { "24,4", "48,8", "-24,4" }, values.Select(v => v.Text));
                 StartStop(form);
             }
@@ -250,6 +270,7 @@ namespace Rejestrator.Tests
         static void Tick(Form1 form)
         {
             Raise(typeof(Form1).GetField("timer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form), "OnTick", EventArgs.Empty);
+            Application.DoEvents();
         }
 
         static void TickUntil(Form1 form, Func<bool> done)
