@@ -272,9 +272,9 @@ namespace Rejestrator
                         // temp * 250 / 1024 is integer math, so it truncates before the float
                         // factor applies. Raw 1000 gives 250000 / 1024 = 244, and 244 × 0.1 =
                         // 24.4. A short times 250 fits in an int.
-                        float temp1f = (float)(temp * 250 / 1024*T1mnoznik);
-                        float temp2f = (float)(temp1 * 250 / 1024*T2mnoznik);
-                        float temp3f = (float)(temp2 * 250 / 1024 * T3mnoznik);
+                        float temp1f = temp * 250 / 1024*T1mnoznik;
+                        float temp2f = temp1 * 250 / 1024*T2mnoznik;
+                        float temp3f = temp2 * 250 / 1024 * T3mnoznik;
 
                         // A disabled box is held by its hold button and keeps its last value.
                         if (textBoxT1val.Enabled == true)
@@ -322,7 +322,6 @@ namespace Rejestrator
             }
 
 
-            DateTime dt = DateTime.Now;
             textBoxTime.Text = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
 
 
