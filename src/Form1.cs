@@ -211,10 +211,10 @@ namespace Rejestrator
             
 
             string temp_string = "";
-            short temp, temp1, temp2;
-            temp = 0;
-            temp1 = 0;
-            temp2 = 0;
+            short raw1, raw2, raw3;
+            raw1 = 0;
+            raw2 = 0;
+            raw3 = 0;
            
             try
             {
@@ -256,25 +256,25 @@ namespace Rejestrator
 
                        
 
-                        temp = buf[2];
-                        temp |= (short)(buf[3] << 8);
+                        raw1 = buf[2];
+                        raw1 |= (short)(buf[3] << 8);
 
                        
 
-                        temp1 = buf[4];
-                        temp1 |= (short)(buf[5] << 8);
+                        raw2 = buf[4];
+                        raw2 |= (short)(buf[5] << 8);
 
                         
 
-                        temp2 = buf[6];
-                        temp2 |= (short)(buf[7] << 8);
+                        raw3 = buf[6];
+                        raw3 |= (short)(buf[7] << 8);
 
-                        // temp * 250 / 1024 is integer math, so it truncates before the float
+                        // raw1 * 250 / 1024 is integer math, so it truncates before the float
                         // factor applies. Raw 1000 gives 250000 / 1024 = 244, and 244 × 0.1 =
                         // 24.4. A short times 250 fits in an int.
-                        float temp1f = temp * 250 / 1024*T1mnoznik;
-                        float temp2f = temp1 * 250 / 1024*T2mnoznik;
-                        float temp3f = temp2 * 250 / 1024 * T3mnoznik;
+                        float temp1f = raw1 * 250 / 1024*T1mnoznik;
+                        float temp2f = raw2 * 250 / 1024*T2mnoznik;
+                        float temp3f = raw3 * 250 / 1024 * T3mnoznik;
 
                         // A disabled box is held by its hold button and keeps its last value.
                         if (textBoxT1val.Enabled == true)
